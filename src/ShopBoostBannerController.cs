@@ -85,7 +85,7 @@ public class ShopBoostBannerController : MonoBehaviour
 		AppEventHandler.Instance.OnTransactionFinished += onTransactionFinished;
 
 		if (PatternSystem.instance.GetLoadingComplete ()) {
-			ShopCharacter.instance.buying = true;
+			ShopCharacter.Instance.buying = true;
 			AlleTro.Bridge.buyProduct (packId);
 		}
 	}
