@@ -1,0 +1,23 @@
+// Stand-in for the Unity engine: only what the game's code calls.
+using System;
+
+namespace UnityEngine
+{
+	public class MonoBehaviour
+	{
+	}
+
+	public class GameObject
+	{
+		public bool activeSelf { get; private set; } = true;
+
+		public void SetActive(bool value)
+		{
+			activeSelf = value;
+		}
+	}
+
+	public class SerializeField : Attribute
+	{
+	}
+}
