@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// Plays Unity's part: builds the shop scene, opens the shop and presses the packs named on the command line.
+/// Plays Unity's part: builds the scene, opens the shop and presses the packs named on the command line.
 /// </summary>
 public static class Program
 {
@@ -12,15 +12,21 @@ public static class Program
 
 	public static void Main(string[] args)
 	{
-		ShopBoostBannerController banner = BuildScene();
-		Send(PatternSystem.instance, "Start");
-		Send(banner, "OnEnable");
+		ShopBoostBannerController banner = OpenShop();
 		foreach (string pack in args)
 		{
 			Send(banner, "On" + pack + "PackClicked");
 		}
 
 		Show(banner).ForEach(Console.WriteLine);
+	}
+
+	public static ShopBoostBannerController OpenShop()
+	{
+		ShopBoostBannerController banner = BuildScene();
+		Send(PatternSystem.instance, "Start");
+		Send(banner, "OnEnable");
+		return banner;
 	}
 
 	public static ShopBoostBannerController BuildScene()

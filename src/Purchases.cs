@@ -7,11 +7,7 @@ namespace Purchases
 	/// </summary>
 	public class Pack
 	{
-		public int ImpulsesAmount;
-		public int ShieldsAmount;
-		public int MultipliersAmount;
-		public int CoinsAmount;
-		public int BucksAmount;
+		public int ImpulsesAmount, ShieldsAmount, MultipliersAmount, CoinsAmount, BucksAmount;
 	}
 
 	/// <summary>

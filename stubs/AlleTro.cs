@@ -5,7 +5,6 @@ namespace AlleTro
 {
 	public static class Bridge
 	{
-		// Only a test's own call sets this.
 		public static bool paid;
 
 		private static readonly Dictionary<string, decimal> prices = new Dictionary<string, decimal>

@@ -9,7 +9,7 @@ namespace UnityEngine
 
 	public class GameObject
 	{
-		public bool activeSelf { get; private set; } = true;
+		public bool activeSelf = true;
 
 		public void SetActive(bool value)
 		{

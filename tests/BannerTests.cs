@@ -1,16 +1,9 @@
+using System.Reflection;
 using AlleTro;
 using Xunit;
 
 public class BannerTests
 {
-	private static ShopBoostBannerController Open()
-	{
-		var banner = Program.BuildScene();
-		Program.Send(PatternSystem.instance, "Start");
-		Program.Send(banner, "OnEnable");
-		return banner;
-	}
-
 	[Fact]
 	public void OpeningTheShopShowsTheStarterPackOnceLoaded()
 	{
@@ -28,7 +21,7 @@ public class BannerTests
 	[Fact]
 	public void BuyingTheStarterPackSwapsTheBannerOnlyWhenPaid()
 	{
-		var banner = Open();
+		var banner = Program.OpenShop();
 		var opened = Program.Show(banner);
 		banner.OnStarterPackClicked();
 		Assert.Equal(opened, Program.Show(banner));
@@ -43,7 +36,7 @@ public class BannerTests
 	[Fact]
 	public void BuyingTheBoostPackLeavesTheBanner()
 	{
-		var banner = Open();
+		var banner = Program.OpenShop();
 		ShopCharacter.Instance.starterPackUnlocked = true;
 		Program.Send(banner, "OnEnable");
 		var opened = Program.Show(banner);
@@ -51,5 +44,14 @@ public class BannerTests
 		banner.OnBoostPackClicked();
 		Bridge.paid = false;
 		Assert.Equal(opened, Program.Show(banner));
+	}
+
+	[Fact]
+	public void TheOfferExpiresAfterItsHours()
+	{
+		var timer = new TimerOfferController();
+		Assert.False(timer.OfferHasExpired());
+		typeof(TimerOfferController).GetField("offerHours", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(timer, 0);
+		Assert.True(timer.OfferHasExpired());
 	}
 }
