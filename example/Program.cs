@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// Plays Unity's part: builds the scene, opens the shop and presses the packs named on the command line.
+/// Plays Unity's part: builds the scene, opens the shop and presses the named packs.
 /// </summary>
 public static class Program
 {

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Hears from the store bridge when a purchase ends, and tells the game.
+/// Hears when a store purchase ends and tells the game.
 /// </summary>
 public class AppEventHandler : MonoBehaviour
 {

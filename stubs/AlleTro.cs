@@ -1,4 +1,4 @@
-// Stand-in for the AlleTro store bridge: prices from its own catalogue, and a store that answers unpaid.
+// Stand-in for the AlleTro store bridge: prices from its own catalogue; answers unpaid.
 using System.Collections.Generic;
 
 namespace AlleTro

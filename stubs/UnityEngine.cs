@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine: only what the game's code calls.
-using System;
-
 namespace UnityEngine
 {
 	public class MonoBehaviour
@@ -17,7 +15,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class SerializeField : Attribute
+	public class SerializeField : System.Attribute
 	{
 	}
 }

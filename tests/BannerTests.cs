@@ -15,7 +15,7 @@ public class BannerTests
 		Program.Send(PatternSystem.instance, "Start");
 		Program.Send(banner, "OnEnable");
 		var shown = Program.Show(banner).ConvertAll(line => line.Split(": ")[1]);
-		Assert.Equal(1.99m.ToString("C") + " " + 2.99m.ToString("C") + " X3 X2 X1 X500 X10 X5 X4 X2 X1000 X20 True False", string.Join(" ", shown));
+		Assert.Equal($"{1.99m:C} {2.99m:C} X3 X2 X1 X500 X10 X5 X4 X2 X1000 X20 True False", string.Join(" ", shown));
 	}
 
 	[Fact]
@@ -29,8 +29,10 @@ public class BannerTests
 		Bridge.paid = true;
 		banner.OnStarterPackClicked();
 		Bridge.paid = false;
+		var swapped = Program.Show(banner);
+		Assert.Equal(new[] { "starterPack shown: False", "boostPack shown: True" }, swapped[12..]);
 		Program.Send(banner, "OnEnable");
-		Assert.Equal(new[] { "starterPack shown: False", "boostPack shown: True" }, Program.Show(banner)[12..]);
+		Assert.Equal(swapped, Program.Show(banner));
 	}
 
 	[Fact]
