@@ -90,11 +90,11 @@ public class ShopBoostBannerController : MonoBehaviour
 		}
 	}
 
-	void onTransactionFinished (bool succeded)
+	void onTransactionFinished (bool succeeded)
 	{
 		// Only a successful buy made while the starter pack is showing swaps the banner, so a
 		// boost pack purchase leaves it unchanged.
-		if (succeded && starterPack.activeSelf)
+		if (succeeded && starterPack.activeSelf)
 		{
 			starterPack.SetActive(false);
 			boostPack.SetActive(true);
